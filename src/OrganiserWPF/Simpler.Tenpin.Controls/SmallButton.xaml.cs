@@ -1,0 +1,40 @@
+using System;
+using System.Windows;
+using System.Windows.Automation;
+using System.Windows.Controls;
+using System.Windows.Media;
+using System.Windows.Media.Effects;
+
+
+namespace Simpler.Tenpin.Controls
+{
+    /// <summary>
+    /// Interaction logic for SmallButton.xaml
+    /// </summary>
+    public partial class SmallButton : Button
+    {
+
+        public static readonly DependencyProperty ImageSourceProperty =
+            DependencyProperty.Register("ImageSource", typeof(ImageSource), typeof(SmallButton), null);
+
+        public ImageSource ImageSource
+        {
+            get { return (ImageSource)GetValue(ImageSourceProperty); }
+            set { SetValue(ImageSourceProperty, value); }
+        }
+
+        public static readonly DependencyProperty CommandTextProperty =
+            DependencyProperty.Register("CommandText", typeof(String), typeof(SmallButton), null);
+
+        public string CommandText
+        {
+            get { return (string)GetValue(CommandTextProperty); }
+            set { SetValue(CommandTextProperty, value); }
+        }
+
+        public SmallButton()
+        {
+            InitializeComponent();
+        }
+    }
+}
