@@ -25,7 +25,7 @@ namespace Simpler.Tenpin.Controls
                     if(notify != null) notify.Invoke(destination, new object[] { prop.Name });
                 }
         }
-        public static void CreateClone(T source, T destination)
+        public static void CreateClone(T source, ref T destination)
         {
             destination = new T();
             Clone(source, destination);
