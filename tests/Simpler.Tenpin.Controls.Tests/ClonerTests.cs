@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Simpler.Tenpin.Controls;
 using Xunit;
 
 namespace Simpler.Tenpin.Controls.Tests
