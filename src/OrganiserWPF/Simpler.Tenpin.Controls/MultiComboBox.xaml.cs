@@ -40,6 +40,8 @@ namespace Simpler.Tenpin.Controls
             {
                 SetValue(ItemsSourceProperty, value);
                 if (SelectedItems != null) PopulateComboBox();
+                SelectedItems = GetValue(SelectedItemsProperty) as List<Int32>;
+                SelectedItemsObservable = GetValue(SelectedItemsObservableProperty) as ObservableCollection<Int32>;
             }
         }
 
@@ -112,7 +114,8 @@ namespace Simpler.Tenpin.Controls
 
         private void PopulateComboBox()
         {
-            if (root.Children.Count > 0) return;
+            root.Children.Clear();
+            if (ItemsSource == null) return;
             foreach (ISelectableItem option in ItemsSource)
             {
                 CheckBox c = new CheckBox { Content = option.Title, Margin = new Thickness(3), DataContext = option };
@@ -125,6 +128,8 @@ namespace Simpler.Tenpin.Controls
         void c_Checked(object sender, RoutedEventArgs e)
         {
             if (isLoading || !this.IsLoaded) return;
+            SetCurrentValue(SelectedItemsProperty, SelectedItems);
+            SetCurrentValue(SelectedItemsObservableProperty, SelectedItemsObservable);
             NotifyPropertyChanged("SelectedItems");
             NotifyPropertyChanged("HeaderText");
         }
