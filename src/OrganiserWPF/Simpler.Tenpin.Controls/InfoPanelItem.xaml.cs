@@ -7,7 +7,7 @@ using System.Windows.Media.Effects;
 namespace Simpler.Tenpin.Controls
 {
     /// <summary>
-    /// Interaction logic for InfoPaneItem.xaml
+    /// Interaction logic for InfoPanelItem.xaml
     /// </summary>
     public partial class InfoPanelItem : UserControl
     {
