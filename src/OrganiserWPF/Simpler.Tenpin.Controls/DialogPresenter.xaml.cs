@@ -41,7 +41,7 @@ namespace Simpler.Tenpin.Controls
 
         public void Show() {
             Storyboard.SetTarget(fadeIn, this);
-            Storyboard.SetTargetProperty(fadeIn, new PropertyPath("Opacity", new Object[] { 0 }));
+            Storyboard.SetTargetProperty(fadeIn, new PropertyPath("Opacity"));
             Storyboard showAnimation = new Storyboard();
             showAnimation.Children.Add(fadeIn);
             showAnimation.Completed += new EventHandler((Object o, EventArgs e) =>
@@ -49,7 +49,7 @@ namespace Simpler.Tenpin.Controls
                 Canvas.SetLeft(myContent, (this.ActualWidth - myContent.ActualWidth) / 2);
                 Canvas.SetTop(myContent, (this.ActualHeight - myContent.ActualHeight) / 2);
                 Storyboard.SetTarget(fadeInControl, myContent);
-                Storyboard.SetTargetProperty(fadeInControl, new PropertyPath("Opacity", new Object[] { 0 }));
+                Storyboard.SetTargetProperty(fadeInControl, new PropertyPath("Opacity"));
                 Storyboard controlStoryboard = new Storyboard();
                 controlStoryboard.Children.Add(fadeInControl);
                 controlStoryboard.Begin(myContent);
@@ -59,9 +59,9 @@ namespace Simpler.Tenpin.Controls
 
         public void Hide() {
             Storyboard.SetTarget(fadeOut, this);
-            Storyboard.SetTargetProperty(fadeOut, new PropertyPath("Opacity", new Object[] { 0 }));
+            Storyboard.SetTargetProperty(fadeOut, new PropertyPath("Opacity"));
             Storyboard.SetTarget(fadeOutControl, myContent);
-            Storyboard.SetTargetProperty(fadeOutControl, new PropertyPath("Opacity", new Object[] { 0 }));
+            Storyboard.SetTargetProperty(fadeOutControl, new PropertyPath("Opacity"));
             Storyboard hideAnimation = new Storyboard();
             hideAnimation.Children.Add(fadeOutControl);
             hideAnimation.Completed += new EventHandler((Object o, EventArgs e) =>
