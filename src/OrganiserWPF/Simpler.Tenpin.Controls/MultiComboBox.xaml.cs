@@ -109,7 +109,6 @@ namespace Simpler.Tenpin.Controls
         public MultiComboBox()
         {
             InitializeComponent();
-            var context = this.DataContext;
         }
 
         private void PopulateComboBox()
